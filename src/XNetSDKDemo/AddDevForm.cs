@@ -112,14 +112,14 @@ namespace XNetSDKDemo
                 XNetSDK.XSDK_DevGetSysConfigSyn(_hLoginID, "SystemInfo", pSysInfo, ref nBufSize, 4000, 1020);
                 //获取到设置后。转换成字符串，
 
-                DataContractJsonSerializer _json = new DataContractJsonSerializer(typeof(Program.Father));
+                DataContractJsonSerializer _json = new DataContractJsonSerializer(typeof(DeviceJson.Program.Father));
                 // The text must be copied out before FreeHGlobal. After that the pointer no longer
                 // refers to valid memory.
                 string sSysInfo = Marshal.PtrToStringAnsi(pSysInfo);
                 Marshal.FreeHGlobal(pSysInfo);
                 using (MemoryStream mStream = new MemoryStream(Encoding.UTF8.GetBytes(sSysInfo))) //获得StreamObj的内存流
                 {
-                    Program.Father father = (Program.Father)_json.ReadObject(mStream);
+                    DeviceJson.Program.Father father = (DeviceJson.Program.Father)_json.ReadObject(mStream);
                     // The channel count is digital plus video-in channels. For example, 4 + 4
                     // gives 8 child nodes, CAM0 to CAM7.
                     _nChannel = father.SystemInfo._DigChannel + father.SystemInfo._VideoInChannel;

@@ -1,6 +1,6 @@
 namespace XNetSDKDemo
 {
-    using DeviceJson.Program;
+    using static DeviceJson.Program;
     using System;
     using System.ComponentModel;
     using System.Drawing;

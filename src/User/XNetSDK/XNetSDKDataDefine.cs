@@ -723,4 +723,75 @@ namespace User.XNetSDK
         public int index;              //已存储的图片序号，从0开始
         public SXSDK_FR_TARGET_INFO info;//见intel_algorithm.h
     }
+
+    /// <summary>
+    /// 设备连接方式
+    /// </summary>
+    public enum EDEV_CNN_TYPE
+    {
+        EDEV_CNN_TYPE_AUTO = 0,     // 自动选择连接方式
+    }
+
+    /// <summary>
+    /// Message ids of media data in the callback. The frame message carries an SXSDK_FRAME_INFO in
+    /// lParam and has the number of EXSDK_DATA_FORMATE_FRAME.
+    /// </summary>
+    public enum EM_XNETSDK_RESPONSE_TYPE
+    {
+        _XSDK_RESPONE_MEDIA_FRAME_INFO_EXT = 103,   // 帧数据(SXSDK_FRAME_INFO)
+        _XSDK_RESPONE_MEDIA_DATA_TALKDATA = 105,    // 对讲采集的音频数据
+    }
+
+    /// <summary>
+    /// SXSDK_FRAME_INFO.nType; the value matches XSDK_FRAME_TYPE_VIDEO.
+    /// </summary>
+    public enum EM_MEDIA_FRAME_TYPE
+    {
+        EM_MFTYPE_FRAME = 1,        // 媒体帧
+    }
+
+    /// <summary>
+    /// 媒体请求类型
+    /// </summary>
+    public enum EM_RPT
+    {
+        EM_PRT_BASE64_DATA = 0,         // 对讲数据
+        EM_PRT_BASE64_REAL_DATA = 1,    // 实时流数据
+    }
+
+    /// <summary>
+    /// 解码格式类型
+    /// </summary>
+    public enum EM_DECODE_FMT_TYPE
+    {
+        FORMAT_VIDEO = 0,       // 视频
+        FORMAT_AUDIO = 1,       // 音频
+    }
+
+    /// <summary>
+    /// Message ids of record data in the callback. The end message has the number of
+    /// EXSDK_DATA_MEDIA_ON_PLAY_STATE and carries an EMediaChnState in nParam1.
+    /// </summary>
+    public enum SXSDK_ENUM_MSG_TYPE
+    {
+        XSDK_TYPE_OF_DATA_FRAM_INFO = 103,          // 帧数据(SXSDK_FRAME_INFO)
+        XSDK_TYPE_OF_DATA_RECORD_HEAD_INFO = 104,   // 录像文件数据
+        XSDK_TYPE_OF_END = 13002,                   // 媒体状态
+    }
+
+    /// <summary>
+    /// 录像请求方式
+    /// </summary>
+    public enum SXSDK_ENUM_RECORD_RESQUEST_FLAG
+    {
+        XSDK_RECORD_REQUEST_FLAG_BY_FILE_NAME = 1,  // 按文件名
+    }
+
+    /// <summary>
+    /// 解码输出的颜色格式
+    /// </summary>
+    public enum SXSDK_ENUM_COLORFORMAT_TYPE
+    {
+        SXSDK_COLORFORMAT_I420 = 1,     // YUV420
+    }
 }
