@@ -380,6 +380,12 @@ namespace XNetSDKDemo
             }
         }
 
+        private void XNetSDKDemo_Paint(object sender, PaintEventArgs e)
+        {
+            //重绘时保留激活窗口的红框(构造时窗口尚未显示,红框在此画出)
+            e.Graphics.DrawRectangle(new Pen(Color.Red, 2), _videoForm[_nCurIndex].Bounds);
+        }
+
         private void XNetSDKDemo_FormClosed(object sender, FormClosedEventArgs e)
         {
             //退出时关闭所有窗口的实时连接
@@ -598,6 +604,7 @@ namespace XNetSDKDemo
             this.MaximizeBox = false;
             this.Name = "XNetSDKDemo";
             this.Load += new System.EventHandler(this.XNetSDKDemo_Load);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.XNetSDKDemo_Paint);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.XNetSDKDemo_FormClosed);
             this.ResumeLayout(false);
             this.PerformLayout();
