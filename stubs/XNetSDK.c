@@ -29,6 +29,7 @@
 #define DEV_DIG_CHANNELS 2
 #define DEV_VIDEOIN_CHANNELS 2
 #define DEV_CHANNELS (DEV_DIG_CHANNELS + DEV_VIDEOIN_CHANNELS)
+#define NO_CHANNEL (-1000)      /* a call that names no channel */
 #define DEV_VIDEO_KB 1024
 #define DEV_PICTURE_KB 1
 
@@ -428,12 +429,13 @@ void XSDK_DevLogout(int hDevice)
     log_call("XSDK_DevLogout hDevice=%d%s", hDevice, dev ? "" : " (not logged in)");
 }
 
-/* Checks a device handle and, where ch >= 0, its channel: 0 or an error code. */
+/* Checks a device handle and, unless ch is NO_CHANNEL, its channel: 0 or an error code. */
 static int check_device(int hDevice, int ch)
 {
     int ret;
     pthread_mutex_lock(&g_lock);
-    ret = !find(hDevice, OBJ_DEV) ? EXSDK_ER_Dev_NotLogin : ch >= DEV_CHANNELS ? EXSDK_ER_PARAM_ERROR : 0;
+    ret = !find(hDevice, OBJ_DEV) ? EXSDK_ER_Dev_NotLogin
+        : ch != NO_CHANNEL && (ch < 0 || ch >= DEV_CHANNELS) ? EXSDK_ER_PARAM_ERROR : 0;
     pthread_mutex_unlock(&g_lock);
     return ret;
 }
@@ -441,7 +443,7 @@ static int check_device(int hDevice, int ch)
 int XSDK_DevGetSysConfigSyn(int hDevice, const char *szCommandName, char *pOutBuffer, int *pInOutBufferSize,
                             int nTimeout, int nCommand)
 {
-    int ret = check_device(hDevice, -1);
+    int ret = check_device(hDevice, NO_CHANNEL);
     if (ret == 0 && strcmp(szCommandName, "SystemInfo") != 0)
         ret = EXSDK_ER_NO_SUPPORTED;
     if (ret == 0) {
@@ -467,7 +469,7 @@ int XSDK_DevGetSysConfigSyn(int hDevice, const char *szCommandName, char *pOutBu
 
 int XSDK_DevPtzControl(int hDevice, int nChannel, const char *szPTZCommand, int nStep, int bStop)
 {
-    int ret = check_device(hDevice, nChannel < 0 ? DEV_CHANNELS : nChannel);
+    int ret = check_device(hDevice, nChannel);
     ret = ret ? ret : 1;
     log_call("XSDK_DevPtzControl hDevice=%d nChannel=%d szPTZCommand=%s nStep=%d bStop=%d -> %d", hDevice, nChannel,
              szPTZCommand, nStep, bStop, ret);
@@ -476,7 +478,7 @@ int XSDK_DevPtzControl(int hDevice, int nChannel, const char *szPTZCommand, int 
 
 int XSDK_DevFindFileSyn(int hDevice, SXSDKQueryRecordReq *p, SXSDKQueryRecordRes *Files, int nMaxCount, int nTimeout)
 {
-    int ret = check_device(hDevice, -1);
+    int ret = check_device(hDevice, NO_CHANNEL);
     if (ret == 0)
         ret = find_records(p->nChannel, p->sFileType, p->sFileSubType, parse_time(p->sBeginTime),
                            parse_time(p->sEndTime), Files, nMaxCount);
@@ -488,7 +490,7 @@ int XSDK_DevFindFileSyn(int hDevice, SXSDKQueryRecordReq *p, SXSDKQueryRecordRes
 
 int XSDK_DevFindFileByTimeSyn(int hDevice, SXSDKSearchByTimeReq *p, SXSDKSearchByTimeRes pFiles, int nTimeout)
 {
-    int ret = check_device(hDevice, -1), ch;
+    int ret = check_device(hDevice, NO_CHANNEL), ch;
     for (ch = 0; ret >= 0 && ch < DEV_CHANNELS; ch++)
         if (((ch < 32 ? p->nLowChannel >> ch : p->nHighChannel >> (ch - 32)) & 1) &&
             find_records(ch, p->sFileType, p->sFileSubType, parse_time(p->sBeginTime), parse_time(p->sEndTime), NULL, 1))
@@ -516,7 +518,7 @@ static void *real_play_thread(void *arg)
 /* A new media object of a device and channel, with the request's callback: a handle or an error. */
 static int new_media(int kind, int hDevice, int ch, SMsgReceiver *rcv, Obj **out)
 {
-    int ret = check_device(hDevice, ch < 0 ? DEV_CHANNELS : ch);
+    int ret = check_device(hDevice, ch);
     pthread_mutex_lock(&g_lock);
     *out = ret ? NULL : new_obj(kind, hDevice);
     if (ret == 0 && *out == NULL)
@@ -664,7 +666,7 @@ int XSDK_MediaStop(int nMediaId)
 int XSDK_StartTalk(int hDevice, SXMediaTalkReq *p)
 {
     Obj *o;
-    int h = new_media(OBJ_TALK, hDevice, -1, &p->result, &o);
+    int h = new_media(OBJ_TALK, hDevice, NO_CHANNEL, &p->result, &o);
     log_call("XSDK_StartTalk hDevice=%d nEncodeType=%s nSampleRate=%d nSampleBit=%d nBitRate=%d -> %d", hDevice,
              p->nEncodeType, p->nSampleRate, p->nSampleBit, p->nBitRate, h);
     return h;
