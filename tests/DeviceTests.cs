@@ -76,17 +76,19 @@ namespace XNetSDKDemo.Tests
         {
             App.Do(() =>
             {
-                string address = App.NewAddress(), other = App.NewAddress();
-                VideoForm pane = App.Live(address, 2, 1);
+                // The other device's address contains the deleted one's, and it is selected.
+                string address = App.NewAddress(), other = address + "0";
                 VideoForm otherPane = App.Live(other, 3, 0);
+                VideoForm pane = App.Live(address, 2, 1);
                 int hLogin = ((DeviceInfo)App.Node(address).Tag).hLoginID;
                 int mark = App.LogMark();
                 DevForm devForm = App.Main.devForm;
+                devForm.DevTree.SelectedNode = App.Node(other);
                 TreeNode channel = App.Node(address).Nodes[1];
                 App.Call(devForm, "DevTree_NodeMouseClick", devForm.DevTree, new TreeNodeMouseClickEventArgs(channel, MouseButtons.Right, 1, 0, 0));
-                devForm.DevTree.SelectedNode = channel;
                 App.Call(devForm, "deleteDeviceToolStripMenuItem_Click");
                 Assert.Null(App.Node(address));
+                Assert.NotNull(App.Node(other));
                 Assert.DoesNotContain("<ip2>" + address + "<", File.ReadAllText("UserInfo.xml"));
                 Assert.Contains("<ip2>" + other + "<", File.ReadAllText("UserInfo.xml"));
                 Assert.Equal(0, pane._hPlayer);

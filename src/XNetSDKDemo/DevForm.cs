@@ -125,6 +125,8 @@ namespace XNetSDKDemo
         private void DevTree_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             deleteDeviceToolStripMenuItem.Visible = true;
+            //右键点击也选中该节点,删除设备时删除的是点击的设备
+            this.DevTree.SelectedNode = e.Node;
             TreeNode pDeviceNode = null;
             if ("Device" == e.Node.Name)
             {
@@ -302,7 +304,7 @@ namespace XNetSDKDemo
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(_sUserDataPath);
-            string xpath = "//ip[contains(ip2,'" + _sDevIP + "')]";
+            string xpath = "//ip[ip2='" + _sDevIP + "']";
             XmlElement root = xmlDoc.DocumentElement;
             XmlElement node = (XmlElement)root.SelectSingleNode(xpath);
             if (node != null)
