@@ -382,10 +382,13 @@ static void picture_bytes(unsigned char *out, int offset, int len)
 
 /*---------------------------------- SDK and device ----------------------------------*/
 
+static SXSDKInitParam g_init;  /* the parameters of XSDK_Init */
+
 int XSDK_Init(SXSDKInitParam *p)
 {
-    log_call("XSDK_Init Uuid=%s AppKey=%s AppSecret=%s MovedCard=%d LogLevel=%d", p->szPlatUUID,
-             p->szPlatAppKey, p->szPlatAppSecret, p->nPlatMovedCard, p->nLogLevel);
+    g_init = *p;
+    log_call("XSDK_Init Uuid=%s AppKey=%s AppSecret=%s MovedCard=%d LogLevel=%d", g_init.szPlatUUID,
+             g_init.szPlatAppKey, g_init.szPlatAppSecret, g_init.nPlatMovedCard, g_init.nLogLevel);
     return 0;
 }
 
