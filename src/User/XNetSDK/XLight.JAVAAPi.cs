@@ -140,11 +140,10 @@ namespace User.XNetSDK
         public UInt32 dwSize;		    //结构大小
         public UInt32 dwCount;		//预置点数目
         /// <summary>
-        /// ByValTStr is applied to a struct-typed field here, while SXSDK_PRESET_INFO holds a byte
-        /// array needing its own marshalling; field attribute and type disagree.
+        /// Room for 256 presets inline, of which dwCount are used.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
-        public SXSDK_PRESET_INFO struPreset;	//预置点信息
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 256)]
+        public SXSDK_PRESET_INFO[] struPreset;	//预置点信息
     };
 
     /// <summary>
@@ -169,23 +168,19 @@ namespace User.XNetSDK
     };
 
     /// <summary>
-    /// The array must be created with exactly 4 elements before marshalling, or marshalling fails
-    /// for a struct being sent.
+    /// A 4-byte union: the same address as 4 octets, two 16-bit values or one int.
     /// </summary>
-    [StructLayout(LayoutKind.Sequential)]
-    public struct SXSDK_IPAddress
+    [StructLayout(LayoutKind.Explicit)]
+    public unsafe struct SXSDK_IPAddress
     {
         /// <summary>
-        /// The first 4 bytes are the address octets in order.
+        /// The 4 bytes are the address octets in order.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4)]
-        public byte[] c;
-        /// <summary>
-        /// The two 16-bit values and the trailing int follow the 4 bytes as separate fields, so
-        /// this struct is 12 bytes, not a 4-byte union.
-        /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 2)]
-        public UInt16[] s;
+        [FieldOffset(0)]
+        public fixed byte c[4];
+        [FieldOffset(0)]
+        public fixed UInt16 s[2];
+        [FieldOffset(0)]
         public int l;
     };
 
@@ -196,7 +191,7 @@ namespace User.XNetSDK
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
         public string HostName;         // 设备名
         /// <summary>
-        /// Host IP, mask and gateway each use the 12-byte SXSDK_IPAddress layout.
+        /// Host IP, mask and gateway each use the 4-byte SXSDK_IPAddress union.
         /// </summary>
         public SXSDK_IPAddress HostIP;   // 主机Addr
         public SXSDK_IPAddress Submask;  // 子网掩码地址
