@@ -150,14 +150,15 @@ namespace XNetSDKDemo.Tests
             return "192.0.2." + Interlocked.Increment(ref nextAddress);
         }
 
-        /// <summary>Adds a device with the Add Device dialog's OK button; returns what it showed.</summary>
-        public static string[] AddDevice(string address, string port = "34567", string user = "admin", string password = Password)
+        /// <summary>Adds a device with the Add Device dialog's OK button (after beforeOk); returns what it showed.</summary>
+        public static string[] AddDevice(string address, string port = "34567", string user = "admin", string password = Password, Action beforeOk = null)
         {
             AddDevForm form = new AddDevForm();
             Get<TextBox>(form, "textBoxIP").Text = address;
             Get<TextBox>(form, "textBoxPort").Text = port;
             Get<TextBox>(form, "textBoxUsername").Text = user;
             Get<TextBox>(form, "textBoxPassword").Text = password;
+            if (beforeOk != null) beforeOk();
             Call(form, "buttonOK_Click");
             form.Dispose();
             return TakeMessages();

@@ -21,6 +21,12 @@ namespace XNetSDKDemo.Tests
                 Assert.True(info.hLoginID > 0);
                 Assert.Equal(4, info.nChannelNum);
                 Assert.Contains("<ip2>" + address + "</ip2>", File.ReadAllText("UserInfo.xml"));
+
+                // First use: there is no UserInfo.xml yet when OK is clicked.
+                string first = App.NewAddress();
+                Assert.Empty(App.AddDevice(first, beforeOk: () => File.Delete("UserInfo.xml")));
+                Assert.Equal(4, App.Node(first).Nodes.Count);
+                Assert.Contains("<ip2>" + first + "</ip2>", File.ReadAllText("UserInfo.xml"));
             });
         }
 
@@ -33,6 +39,8 @@ namespace XNetSDKDemo.Tests
                 int count = App.Main.devForm.DevTree.Nodes.Count;
                 Assert.Equal(new[] { "Please input all data!" }, App.AddDevice(address, port: " "));
                 Assert.Equal(new[] { "Please input all data!" }, App.AddDevice(address, user: ""));
+                Assert.Equal(new[] { "Please input all data!" }, App.AddDevice(address, port: "port"));
+                Assert.Equal(new[] { "Please input all data!" }, App.AddDevice(address, port: "99999999999"));
                 Assert.Equal(new[] { "Login Error:-70203" }, App.AddDevice(address, password: "wrong"));
                 Assert.Equal(count, App.Main.devForm.DevTree.Nodes.Count);
                 Assert.DoesNotContain(address + "<", File.ReadAllText("UserInfo.xml"));

@@ -28,8 +28,10 @@ namespace XNetSDKDemo
         {
             string sLan = MultiLanguage.GetDefaultLanguage();
             // Only the port, address and user name are checked, and the user name is checked
-            // trimmed but stored untrimmed. The password may be empty.
-            if (this.textBoxIP.Text.Trim() == "" || this.textBoxPort.Text.Trim() == "" || this.textBoxUsername.Text.Trim() == "")
+            // trimmed but stored untrimmed. The port must be a whole number. The password may be
+            // empty.
+            int nPort;
+            if (this.textBoxIP.Text.Trim() == "" || !int.TryParse(this.textBoxPort.Text.Trim(), out nPort) || this.textBoxUsername.Text.Trim() == "")
             {
                 // Only Chinese and English get a message. Any other language returns silently.
                 if (sLan == "Chinese")
@@ -46,9 +48,7 @@ namespace XNetSDKDemo
             LoginParam.sDevId = this.textBoxIP.Text.Trim();
             LoginParam.sUserName = this.textBoxUsername.Text;
             LoginParam.sPassword = this.textBoxPassword.Text;
-            // int.Parse throws if the port text is not a whole number, because only emptiness is
-            // checked above.
-            LoginParam.nDevPort = int.Parse(this.textBoxPort.Text.Trim());
+            LoginParam.nDevPort = nPort;
             LoginParam.nCnnType = EDEV_CNN_TYPE.EDEV_CNN_TYPE_AUTO;
             // A positive handle means the login succeeded. Any other value is shown to the user as
             // the error code.
@@ -74,13 +74,12 @@ namespace XNetSDKDemo
                 {
                     string Info = "<INFO></INFO>";
                     System.IO.File.WriteAllText(_devForm._sUserDataPath, Info, System.Text.Encoding.UTF8);
-                    return;
                 }
                 myDoc.Load(_devForm._sUserDataPath);
                 XmlElement root = myDoc.DocumentElement;
                 // A device counts as a duplicate when its trimmed address text equals the "ip2"
-                // child of any stored "ip" element. A match returns before anything is written or
-                // added to the tree.
+                // child of any stored "ip" element. A match logs the new login out and returns before
+                // anything is written or added to the tree.
                 XmlNodeList node = root.GetElementsByTagName("ip");
                 foreach (XmlNode n in node)
                 {
@@ -99,6 +98,7 @@ namespace XNetSDKDemo
                         {
                             MessageBox.Show("The device already exists!");
                         }
+                        XNetSDKDemo.Instance.LogoutDevice(_hLoginID);
                         return;
                     }
 
@@ -109,22 +109,26 @@ namespace XNetSDKDemo
                 int nBufSize = 40960;
                 // nBufSize goes in as the buffer capacity and is passed by reference so the call
                 // can update it.
-                XNetSDK.XSDK_DevGetSysConfigSyn(_hLoginID, "SystemInfo", pSysInfo, ref nBufSize, 4000, 1020);
+                int nRet = XNetSDK.XSDK_DevGetSysConfigSyn(_hLoginID, "SystemInfo", pSysInfo, ref nBufSize, 4000, 1020);
                 //获取到设置后。转换成字符串，
 
                 DataContractJsonSerializer _json = new DataContractJsonSerializer(typeof(DeviceJson.Program.Father));
                 // The text must be copied out before FreeHGlobal. After that the pointer no longer
-                // refers to valid memory.
-                string sSysInfo = Marshal.PtrToStringAnsi(pSysInfo);
+                // refers to valid memory. A failed request leaves the buffer unwritten, so it is not
+                // read, and the device is added without channels.
+                string sSysInfo = nRet > 0 ? Marshal.PtrToStringAnsi(pSysInfo) : null;
                 Marshal.FreeHGlobal(pSysInfo);
-                using (MemoryStream mStream = new MemoryStream(Encoding.UTF8.GetBytes(sSysInfo))) //获得StreamObj的内存流
+                if (nRet > 0)
                 {
-                    DeviceJson.Program.Father father = (DeviceJson.Program.Father)_json.ReadObject(mStream);
-                    // The channel count is digital plus video-in channels. For example, 4 + 4
-                    // gives 8 child nodes, CAM0 to CAM7.
-                    _nChannel = father.SystemInfo._DigChannel + father.SystemInfo._VideoInChannel;
-                    devinfo.nChannelNum = _nChannel;
-                    newNode.Tag = devinfo;
+                    using (MemoryStream mStream = new MemoryStream(Encoding.UTF8.GetBytes(sSysInfo))) //获得StreamObj的内存流
+                    {
+                        DeviceJson.Program.Father father = (DeviceJson.Program.Father)_json.ReadObject(mStream);
+                        // The channel count is digital plus video-in channels. For example, 4 + 4
+                        // gives 8 child nodes, CAM0 to CAM7.
+                        _nChannel = father.SystemInfo._DigChannel + father.SystemInfo._VideoInChannel;
+                        devinfo.nChannelNum = _nChannel;
+                        newNode.Tag = devinfo;
+                    }
                 }
                 for (int i = 0; i < _nChannel; i++)
                 {
