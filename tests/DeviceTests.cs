@@ -103,6 +103,13 @@ namespace XNetSDKDemo.Tests
                 Assert.True(otherPane._hPlayer > 0);
                 Assert.Contains("XSDK_DevLogout hDevice=" + hLogin + "\n", App.Log(mark));
                 otherPane.DisConnectRealPlay();
+
+                string quoted = "cam'" + App.NewAddress();
+                App.AddDevice(quoted);
+                App.Call(devForm, "DevTree_NodeMouseClick", devForm.DevTree, new TreeNodeMouseClickEventArgs(App.Node(quoted), MouseButtons.Right, 1, 0, 0));
+                App.Call(devForm, "deleteDeviceToolStripMenuItem_Click");
+                Assert.Null(App.Node(quoted));
+                Assert.DoesNotContain("<ip2>" + quoted + "<", File.ReadAllText("UserInfo.xml"));
             });
         }
 

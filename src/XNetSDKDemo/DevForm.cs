@@ -103,6 +103,10 @@ namespace XNetSDKDemo
         /// </summary>
         private void deleteDeviceToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (this.DevTree.SelectedNode == null)
+            {
+                return;
+            }
             DelXML();
             if (this.DevTree.SelectedNode.Name == "Device")
             {
@@ -174,18 +178,23 @@ namespace XNetSDKDemo
                     //Get SystemInfo
                     IntPtr pOutBuffer = System.Runtime.InteropServices.Marshal.AllocHGlobal(10 * 4096);
                     int pOutLen = 10 * 4096;
-                    XNetSDK.XSDK_DevGetSysConfigSyn(deviceInfo.hLoginID, "SystemInfo", pOutBuffer, ref pOutLen, 4000, 1020);
-                    //Parse Json
+                    int nRet = XNetSDK.XSDK_DevGetSysConfigSyn(deviceInfo.hLoginID, "SystemInfo", pOutBuffer, ref pOutLen, 4000, 1020);
+                    //Parse Json; a failed request leaves the buffer unwritten and lists no channels
                     DataContractJsonSerializer ser = new DataContractJsonSerializer(typeof(Father));
-                    using (MemoryStream mstream = new MemoryStream(Encoding.UTF8.GetBytes(System.Runtime.InteropServices.Marshal.PtrToStringAnsi(pOutBuffer))))
-                    {
-                        Father p = (Father)ser.ReadObject(mstream);
-                        _nChannel = p.SystemInfo._DigChannel + p.SystemInfo._VideoInChannel;
-                        deviceInfo.nChannelNum = _nChannel;
-                        deviceNode.Tag = deviceInfo;
-
-                    }
+                    string sSysInfo = nRet > 0 ? System.Runtime.InteropServices.Marshal.PtrToStringAnsi(pOutBuffer) : null;
                     System.Runtime.InteropServices.Marshal.FreeHGlobal(pOutBuffer);
+                    _nChannel = 0;
+                    if (nRet > 0)
+                    {
+                        using (MemoryStream mstream = new MemoryStream(Encoding.UTF8.GetBytes(sSysInfo)))
+                        {
+                            Father p = (Father)ser.ReadObject(mstream);
+                            _nChannel = p.SystemInfo._DigChannel + p.SystemInfo._VideoInChannel;
+                            deviceInfo.nChannelNum = _nChannel;
+                            deviceNode.Tag = deviceInfo;
+
+                        }
+                    }
                     for (int iChnIndex = 0; iChnIndex < _nChannel; iChnIndex++)
                     {
                         TreeNode chnNode = new TreeNode(string.Format("CAM{0}",iChnIndex));
@@ -304,9 +313,16 @@ namespace XNetSDKDemo
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(_sUserDataPath);
-            string xpath = "//ip[ip2='" + _sDevIP + "']";
             XmlElement root = xmlDoc.DocumentElement;
-            XmlElement node = (XmlElement)root.SelectSingleNode(xpath);
+            XmlElement node = null;
+            foreach (XmlElement ip in root.GetElementsByTagName("ip"))
+            {
+                if (ip.GetElementsByTagName("ip2")[0].InnerText == _sDevIP)
+                {
+                    node = ip;
+                    break;
+                }
+            }
             if (node != null)
             {
                 root.RemoveChild(node);
