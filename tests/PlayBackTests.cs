@@ -73,6 +73,8 @@ namespace XNetSDKDemo.Tests
             {
                 int hLogin;
                 PlayBackForm form = Open(out hLogin);
+                App.Call(form, "button_play_Click");
+                Assert.Equal(0, form.nRecordPlay);
                 App.Call(form, "button_Search_Click");
                 Select(form, 1);
                 int mark = App.LogMark();
@@ -149,6 +151,10 @@ namespace XNetSDKDemo.Tests
                 App.Call(form, "button_Download_Click");
                 int hDownload = form.nDownload;
                 App.Wait(() => File.Exists(file.Replace("_10_", "_11_")));
+                // A new search clears the list while the download goes on.
+                App.Call(form, "button_Search_Click");
+                long searched = new FileInfo(file.Replace("_10_", "_11_")).Length;
+                App.Wait(() => new FileInfo(file.Replace("_10_", "_11_")).Length > searched + 16384);
                 App.Call(form, "button_Download_Click");
                 Assert.Equal(0, form.nDownload);
                 Assert.Equal("Download", Text(form, "button_Download"));
@@ -185,6 +191,12 @@ namespace XNetSDKDemo.Tests
                 App.Wait(() => App.Messages.Count > 0);
                 Assert.Equal(new[] { "Download Finish!" }, App.TakeMessages());
                 Assert.Equal(50 * 8192, new FileInfo(form.strFilePath.Replace('\\', '/')).Length);
+
+                // The device sends the searched span, past an end time chosen after the search.
+                App.Get<DateTimePicker>(form, "dateTimePicker_EndTime").Value = DateTime.Today.AddHours(11);
+                App.Call(form, "button_Download_Click");
+                App.Wait(() => App.Messages.Count > 0);
+                Assert.Equal(new[] { "Download Finish!" }, App.TakeMessages());
                 form.Close();
             });
         }

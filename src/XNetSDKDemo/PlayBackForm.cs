@@ -463,13 +463,26 @@ namespace XNetSDKDemo
             // header-stripping branch.
             nPicHead = 0;
             strFilePath = ".\\Download\\";
+            // The extension is chosen from the file type, giving ".\Download\<name>.jpg" or
+            // ".h264" relative to the working directory. It is part of the path before the
+            // download starts, because data may arrive as soon as the call returns. FileStream
+            // does not create that folder, so it must already exist.
+            string strExtension;
+            if (strSelectFileType == "jpg")
+            {
+                strExtension = ".jpg";
+            }
+            else
+            {
+                strExtension = ".h264";
+            }
 
             if (radioButton_ByName.Checked)
             {
                 // The slices assume sBeginTime is laid out as "yyyy-MM-dd HH:mm:ss", taking the
                 // year at 0, month at 5, day at 8, hour at 11, minute at 14 and second at 17. This
                 // keeps spaces and colons out of the file name.
-                strFilePath = strFilePath + resFile[nIndex].sBeginTime.Substring(0, 4) + "_" + resFile[nIndex].sBeginTime.Substring(5, 2) + "_" + resFile[nIndex].sBeginTime.Substring(8, 2) + "_" + resFile[nIndex].sBeginTime.Substring(11, 2) + "_" + resFile[nIndex].sBeginTime.Substring(14, 2) + "_" + resFile[nIndex].sBeginTime.Substring(17, 2);
+                strFilePath = strFilePath + resFile[nIndex].sBeginTime.Substring(0, 4) + "_" + resFile[nIndex].sBeginTime.Substring(5, 2) + "_" + resFile[nIndex].sBeginTime.Substring(8, 2) + "_" + resFile[nIndex].sBeginTime.Substring(11, 2) + "_" + resFile[nIndex].sBeginTime.Substring(14, 2) + "_" + resFile[nIndex].sBeginTime.Substring(17, 2) + strExtension;
                 SXMediaRecordReq PlayCondition;
                 PlayCondition = new SXMediaRecordReq();
                 PlayCondition.sBeginTime = resFile[nIndex].sBeginTime;//开始时间
@@ -484,7 +497,7 @@ namespace XNetSDKDemo
             else if (radioButton_ByTime.Checked)
             {
                 strFilePath = strFilePath + dateTimePicker_BeginTime.Value.Hour + "_" + dateTimePicker_BeginTime.Value.Minute + "_" + dateTimePicker_BeginTime.Value.Second + "_"
-                    + dateTimePicker_EndTime.Value.Hour + "_" + dateTimePicker_EndTime.Value.Minute + "_" + dateTimePicker_EndTime.Value.Second;
+                    + dateTimePicker_EndTime.Value.Hour + "_" + dateTimePicker_EndTime.Value.Minute + "_" + dateTimePicker_EndTime.Value.Second + strExtension;
                 SXMediaRecordReq PlayCondition;
                 PlayCondition = new SXMediaRecordReq();
                 PlayCondition.sBeginTime = strBeginDate + " " + strBeginTime;
@@ -500,17 +513,6 @@ namespace XNetSDKDemo
             {
                 bDownloading = true;
                 button_Download.Text = text_canceldown;
-            }
-            // The extension is chosen from the file type, giving ".\Download\<name>.jpg" or
-            // ".h264" relative to the working directory. FileStream does not create that folder,
-            // so it must already exist.
-            if (strSelectFileType == "jpg")
-            {
-                strFilePath = strFilePath + ".jpg";
-            }
-            else
-            {
-                strFilePath = strFilePath + ".h264";
             }
 
         }
@@ -555,7 +557,11 @@ namespace XNetSDKDemo
         {
             // Stopping first keeps a single playback handle open at a time.
             StopPlayBack();
-            // Requires a focused row.
+            // Nothing is played until a row has focus.
+            if (listView1.FocusedItem == null)
+            {
+                return;
+            }
             int nIndex = listView1.FocusedItem.ImageIndex;
             if (radioButton_ByName.Checked)
             {
@@ -732,6 +738,11 @@ namespace XNetSDKDemo
         //下载时的进度条
         private void SetProgrss(int nDataLen, int nDownloadTime)
         {
+            // A new search during the download clears the list, and the bar stops there.
+            if (listView1.FocusedItem == null)
+            {
+                return;
+            }
             int nIndex = listView1.FocusedItem.ImageIndex;
             int nEndTime, nBeginTime, nTimeSpan;
             int nReceiveTime;
@@ -746,10 +757,14 @@ namespace XNetSDKDemo
             }
             nReceiveTime = nDownloadTime - nBeginTime;
             // Frames stamped before the begin time, or reported as 0, are held at the start of the
-            // bar.
+            // bar, and frames stamped after the end time at its end.
             if (nReceiveTime < 0)
             {
                 nReceiveTime = 0;
+            }
+            if (nReceiveTime > nTimeSpan)
+            {
+                nReceiveTime = nTimeSpan;
             }
             if (radioButton_ByName.Checked)
             {
