@@ -104,7 +104,32 @@ namespace XNetSDKDemo.Tests
                 Assert.Contains("XSDK_StartTalk hDevice=" + hLogin + " nEncodeType=G711_ALAW nSampleRate=8000 nSampleBit=8", log);
                 Assert.Contains("XPLAY_StartCaptureAudio nBitsPerSample=16 nSamplesPerSec=8000 nLength=640", log);
                 Assert.Matches(@"XPLAY_StopSound hPlayer=\d+ \(sound off\) -> 1\nXPLAY_StopCaptureAudio hAudioPlayer=\d+ -> 1\nXSDK_MediaStop nMediaId=" + talk + " -> 1\n$", log);
-                pane.DisConnectRealPlay();
+
+                // Closing the pane ends a talk that is still on.
+                App.Call(pane, "intercomToolStripMenuItem_Click", intercom, EventArgs.Empty);
+                talk = pane._tPlayer;
+                mark = App.LogMark();
+                App.Call(pane, "closeToolStripMenuItem_Click");
+                Assert.Equal(0, pane._tPlayer);
+                Assert.False(intercom.Checked);
+                log = App.Log(mark);
+                Assert.Contains("XPLAY_StopCaptureAudio", log);
+                Assert.Contains("XSDK_MediaStop nMediaId=" + talk + " -> 1", log);
+            });
+        }
+
+        [Fact]
+        public void ADisconnectClosesThePaneOnItsOwnThread()
+        {
+            App.Do(() =>
+            {
+                VideoForm pane = App.Live(App.NewAddress(), 2, 0);
+                App.Call(pane, "RealPlayMediaCallBack", pane._hPlayer, 12002, -1, 0, 0, IntPtr.Zero, IntPtr.Zero, 0L, 0, IntPtr.Zero, IntPtr.Zero);
+                // The timer's close waits for the window's thread, which is busy here.
+                Thread.Sleep(3500);
+                Assert.True(pane._hPlayer > 0);
+                App.Wait(() => pane._hPlayer == 0);
+                Assert.False(App.Get<System.Timers.Timer>(pane, "timerDisconnect").Enabled);
             });
         }
 

@@ -181,8 +181,8 @@ namespace XNetSDKDemo
 
         /// <summary>
         /// AutoReset is left at its default, so Elapsed repeats every 3000 ms until
-        /// DisConnectRealPlay disables the timer. No SynchronizingObject is set, so Elapsed runs on
-        /// a thread-pool thread.
+        /// DisConnectRealPlay disables the timer. The constructor sets this control as the
+        /// SynchronizingObject, so Elapsed runs on the control's own thread.
         /// </summary>
         private System.Timers.Timer timerDisconnect = new System.Timers.Timer(3000); 
         public int _nIndex = -1;
@@ -236,6 +236,9 @@ namespace XNetSDKDemo
         //Turn off the real time video
         public void DisConnectRealPlay()
         {
+            // A talk that is still on ends with the view.
+            OnStopTalk();
+            intercomToolStripMenuItem.Checked = false;
             if (_hPlayer > 0)
             {
                 XNetSDK.XSDK_MediaStop(_hPlayer);
@@ -253,6 +256,7 @@ namespace XNetSDKDemo
             disconnect = closeToolStripMenuItem_Click;
             GC.KeepAlive(disconnect);
             // The close-menu handler runs when the timer fires, with the timer as sender.
+            timerDisconnect.SynchronizingObject = this;
             timerDisconnect.Elapsed += new ElapsedEventHandler(disconnect.Invoke);
         }
 
@@ -357,10 +361,9 @@ namespace XNetSDKDemo
                                     int hour = myDTime.Hour;
                                     int minute = myDTime.Minute;
                                     int second = myDTime.Second;
-                                    // Date parts are not zero-padded, so different times can give
-                                    // the same name. For example, month 1 day 12 and month 11 day
-                                    // 2 both produce "112". The channel number is shown 1-based.
-                                    strFile = string.Format(".\\Picture\\{0}_{1}_{2}{3}{4}{5}{6}{7}.jpg", node.Text, (chnInfo.nChannelNo + 1), year, month, day, hour, minute, second);
+                                    // Fixed widths give a 14-digit time, so different times give
+                                    // different names. The channel number is shown 1-based.
+                                    strFile = string.Format(".\\Picture\\{0}_{1}_{2:D4}{3:D2}{4:D2}{5:D2}{6:D2}{7:D2}.jpg", node.Text, (chnInfo.nChannelNo + 1), year, month, day, hour, minute, second);
                                     _xPlayer = XNetSDK.XSDK_GetPlayHandle(_hPlayer);
                                     int nfalg = XPlaySDK.XPLAY_CatchPicture(_xPlayer, strFile);
 
@@ -533,6 +536,8 @@ namespace XNetSDKDemo
             // harmless.
             if (_tPlayer > 0)
             {
+                // The menu handlers leave the live view's play handle here; the talk's is stopped.
+                _xPlayer = XNetSDK.XSDK_GetPlayHandle(_tPlayer);
                 if (_xPlayer > 0)
                 {
                     XPlaySDK.XPLAY_StopSound(_xPlayer);
