@@ -219,9 +219,11 @@ namespace XNetSDKDemo
                 this.Invalidate(rect2, true);
                 return;
             }
-            Graphics g = Graphics.FromHwnd(this.Handle);
-      System.Drawing.Pen pen = new Pen( Color.Red , 2 );
-      g.DrawRectangle( pen , rect );
+            using (Graphics g = Graphics.FromHwnd(this.Handle))
+            using (System.Drawing.Pen pen = new Pen( Color.Red , 2 ))
+            {
+                g.DrawRectangle( pen , rect );
+            }
     }
 
         /// <summary>
@@ -309,6 +311,11 @@ namespace XNetSDKDemo
             {
                 _nWndNum = 16;
             }
+            //布局中没有激活窗口时激活第一个窗口(单窗口布局显示激活窗口本身)
+            if (_nWndNum > 1 && _nCurIndex >= _nWndNum)
+            {
+                _nCurIndex = 0;
+            }
           ArrayWindow(_nWndNum, _nCurIndex);
           SetActiveWnd(_nCurIndex);
           DrawActivePage(false);
@@ -383,7 +390,10 @@ namespace XNetSDKDemo
         private void XNetSDKDemo_Paint(object sender, PaintEventArgs e)
         {
             //重绘时保留激活窗口的红框(构造时窗口尚未显示,红框在此画出)
-            e.Graphics.DrawRectangle(new Pen(Color.Red, 2), _videoForm[_nCurIndex].Bounds);
+            using (Pen pen = new Pen(Color.Red, 2))
+            {
+                e.Graphics.DrawRectangle(pen, _videoForm[_nCurIndex].Bounds);
+            }
         }
 
         private void XNetSDKDemo_FormClosed(object sender, FormClosedEventArgs e)
