@@ -109,7 +109,7 @@ namespace XNetSDKDemo
                 int nBufSize = 40960;
                 // nBufSize goes in as the buffer capacity and is passed by reference so the call
                 // can update it.
-                int nRet = XNetSDK.XSDK_DevGetSysConfigSyn(_hLoginID, "SystemInfo", pSysInfo, ref nBufSize, 4000, 1020);
+                int nRet = XNetSDK.XSDK_DevGetSysConfigSyn(_hLoginID, "SystemInfo", pSysInfo, ref nBufSize, 4000, (int)ESXSDK_DEV_COMMAND.EXCMD_SYSINFO_REQ);
                 //获取到设置后。转换成字符串，
 
                 DataContractJsonSerializer _json = new DataContractJsonSerializer(typeof(DeviceJson.Program.Father));

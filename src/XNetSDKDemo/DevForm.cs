@@ -178,7 +178,7 @@ namespace XNetSDKDemo
                     //Get SystemInfo
                     IntPtr pOutBuffer = System.Runtime.InteropServices.Marshal.AllocHGlobal(10 * 4096);
                     int pOutLen = 10 * 4096;
-                    int nRet = XNetSDK.XSDK_DevGetSysConfigSyn(deviceInfo.hLoginID, "SystemInfo", pOutBuffer, ref pOutLen, 4000, 1020);
+                    int nRet = XNetSDK.XSDK_DevGetSysConfigSyn(deviceInfo.hLoginID, "SystemInfo", pOutBuffer, ref pOutLen, 4000, (int)ESXSDK_DEV_COMMAND.EXCMD_SYSINFO_REQ);
                     //Parse Json; a failed request leaves the buffer unwritten and lists no channels
                     DataContractJsonSerializer ser = new DataContractJsonSerializer(typeof(Father));
                     string sSysInfo = nRet > 0 ? System.Runtime.InteropServices.Marshal.PtrToStringAnsi(pOutBuffer) : null;

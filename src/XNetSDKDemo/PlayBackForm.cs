@@ -297,7 +297,7 @@ namespace XNetSDKDemo
             {
                 // Only an end message whose nDataLen is 9 stops the matching download or playback.
                 // Other end messages fall through to return 1.
-                if (nDataLen == 9)
+                if (nDataLen == (int)EMediaChnState.EState_Media_DataEnd)
                 {
                     if ((nDownload > 0) && (nDownload == hMedia))
                     {
@@ -352,7 +352,7 @@ namespace XNetSDKDemo
                         SetProgrss(nDataLen, nDownloadTime);
                     }
                 }
-                if (vFrameInfo->nType == 1)
+                if (vFrameInfo->nType == (int)EM_MEDIA_FRAME_TYPE.EM_MFTYPE_FRAME)
                 {
                     int length = vFrameInfo->nFrameLength;
                     IntPtr pCotent = vFrameInfo->pContent;

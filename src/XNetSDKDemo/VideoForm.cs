@@ -166,7 +166,7 @@ namespace XNetSDKDemo
 
             // Only a negative length on this message type arms the timer. The timer closes the
             // view 3 seconds later.
-            if (12002 == nDataType)
+            if ((int)ESXSDK_CMD.ESXSDK_MEDIA_START_REAL_PLAY == nDataType)
             {
                 if (nDataLen < 0)
                 {
