@@ -80,8 +80,8 @@ namespace XNetSDKDemo
                 // A device counts as a duplicate when its trimmed address text equals the "ip2"
                 // child of any stored "ip" element. A match logs the new login out and returns before
                 // anything is written or added to the tree.
-                XmlNodeList node = root.GetElementsByTagName("ip");
-                foreach (XmlNode n in node)
+                XmlNodeList nodes = root.GetElementsByTagName("ip");
+                foreach (XmlNode n in nodes)
                 {
                     XmlElement element = (XmlElement)n;
                     XmlNodeList datanode = element.GetElementsByTagName("ip2");
@@ -112,7 +112,7 @@ namespace XNetSDKDemo
                 int nRet = XNetSDK.XSDK_DevGetSysConfigSyn(_hLoginID, "SystemInfo", pSysInfo, ref nBufSize, 4000, (int)ESXSDK_DEV_COMMAND.EXCMD_SYSINFO_REQ);
                 //获取到设置后。转换成字符串，
 
-                DataContractJsonSerializer _json = new DataContractJsonSerializer(typeof(DeviceJson.Program.Father));
+                DataContractJsonSerializer json = new DataContractJsonSerializer(typeof(DeviceJson.Program.Father));
                 // The text must be copied out before FreeHGlobal. After that the pointer no longer
                 // refers to valid memory. A failed request leaves the buffer unwritten, so it is not
                 // read, and the device is added without channels.
@@ -122,7 +122,7 @@ namespace XNetSDKDemo
                 {
                     using (MemoryStream mStream = new MemoryStream(Encoding.UTF8.GetBytes(sSysInfo))) //获得StreamObj的内存流
                     {
-                        DeviceJson.Program.Father father = (DeviceJson.Program.Father)_json.ReadObject(mStream);
+                        DeviceJson.Program.Father father = (DeviceJson.Program.Father)json.ReadObject(mStream);
                         // The channel count is digital plus video-in channels. For example, 4 + 4
                         // gives 8 child nodes, CAM0 to CAM7.
                         _nChannel = father.SystemInfo._DigChannel + father.SystemInfo._VideoInChannel;

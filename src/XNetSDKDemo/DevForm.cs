@@ -153,7 +153,7 @@ namespace XNetSDKDemo
         /// </summary>
         private void DevTree_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
         {
-            String DefaultLanguageDevTree = MultiLanguage.GetDefaultLanguage();
+            String DefaultLanguage = MultiLanguage.GetDefaultLanguage();
             //Device node double click
             if ("Device" == e.Node.Name && _hLoginID == 0)
             {
@@ -210,11 +210,11 @@ namespace XNetSDKDemo
                 else
                 {
                     string showLoginError = null;
-                    if (DefaultLanguageDevTree == "Chinese")
+                    if (DefaultLanguage == "Chinese")
                     {
                         showLoginError = string.Format("登录失败:{0}", deviceInfo.hLoginID);
                     }
-                    else if (DefaultLanguageDevTree == "English")
+                    else if (DefaultLanguage == "English")
                     {
                         showLoginError = string.Format("Login Error:{0}", deviceInfo.hLoginID);
                     }

@@ -19,27 +19,27 @@ namespace XNetSDKDemo
         /// <summary>
         /// PTZ控制
         /// </summary>
-        /// <param name="nCommand"></param>
+        /// <param name="szPTZCommand"></param>
         /// <param name="nSpeed"></param>
         /// <param name="bStop"></param>
-        private void PTZControl(string nCommand, int nSpeed, bool bStop)
+        private void PTZControl(string szPTZCommand, int nSpeed, bool bStop)
         {
             // Looks up the camera on every call, so each press and each release goes to whichever
             // live view is selected at that moment. A stop reaches the moving camera only if the
             // selection stays unchanged while the button is held.
-            XNetSDKDemo  Notify = XNetSDKDemo.Instance ;//用于访问Main窗口（主窗口） 
-            nCurIndex = Notify._nCurIndex;
+            XNetSDKDemo pMainDemo = XNetSDKDemo.Instance;//用于访问Main窗口（主窗口） 
+            nCurIndex = pMainDemo._nCurIndex;
             // The login handle and channel are stored in this form's public fields as well as
             // passed on.
-            hLoginID = Notify._videoForm[nCurIndex]._hLoginID;
-            nChannel = Notify._videoForm[nCurIndex]._iChannel;
+            hLoginID = pMainDemo._videoForm[nCurIndex]._hLoginID;
+            nChannel = pMainDemo._videoForm[nCurIndex]._iChannel;
             // The speed sent always comes from the step list, not from the argument. Index 0..4
             // gives 1..5, so choosing "3" (index 2) sends 3. The list is a drop-down list preset
             // to index 0, so the value stays within 1..5.
             nSpeed = comboBox_step.SelectedIndex + 1;
             // The command is sent as a string name. bStop false starts the motion and true ends
             // it.
-            User.XNetSDK.XNetSDK.XSDK_DevPtzControl(hLoginID, nChannel, nCommand, nSpeed, bStop);
+            User.XNetSDK.XNetSDK.XSDK_DevPtzControl(hLoginID, nChannel, szPTZCommand, nSpeed, bStop);
         }
 
         #region PTZ按钮事件

@@ -288,7 +288,7 @@ namespace XNetSDKDemo
                         myStream.Close();
                         // By-name video passes time 0 because its progress is counted in bytes,
                         // not seconds.
-                        SetProgrss(nDataLen, 0);
+                        SetProgress(nDataLen, 0);
                     }
                 }
             }
@@ -341,21 +341,21 @@ namespace XNetSDKDemo
                         sw.Close();
                         myStream.Close();
                         // This gives seconds since midnight, so 13:05:20 becomes 47120. It is
-                        // compared against the begin-time picker in SetProgrss.
+                        // compared against the begin-time picker in SetProgress.
                         int nDownloadTime = vFrameInfo->nHour * 3600 + vFrameInfo->nMinute * 60 + vFrameInfo->nSecond;
                         // A frame stamped on a day other than the begin date reports 0, which
-                        // SetProgrss clamps to the start of the bar.
+                        // SetProgress clamps to the start of the bar.
                         if (vFrameInfo->nDay != dateTimePicker_BeginDate.Value.Day)
                         {
                             nDownloadTime = 0;
                         }
-                        SetProgrss(nDataLen, nDownloadTime);
+                        SetProgress(nDataLen, nDownloadTime);
                     }
                 }
                 if (vFrameInfo->nType == (int)EM_MEDIA_FRAME_TYPE.EM_MFTYPE_FRAME)
                 {
                     int length = vFrameInfo->nFrameLength;
-                    IntPtr pCotent = vFrameInfo->pContent;
+                    IntPtr pContent = vFrameInfo->pContent;
                 }
 
             }
@@ -736,7 +736,7 @@ namespace XNetSDKDemo
         }
 
         //下载时的进度条
-        private void SetProgrss(int nDataLen, int nDownloadTime)
+        private void SetProgress(int nDataLen, int nDownloadTime)
         {
             // A new search during the download clears the list, and the bar stops there.
             if (listView1.FocusedItem == null)

@@ -365,10 +365,10 @@ namespace XNetSDKDemo
                                     // different names. The channel number is shown 1-based.
                                     strFile = string.Format(".\\Picture\\{0}_{1}_{2:D4}{3:D2}{4:D2}{5:D2}{6:D2}{7:D2}.jpg", node.Text, (chnInfo.nChannelNo + 1), year, month, day, hour, minute, second);
                                     _xPlayer = XNetSDK.XSDK_GetPlayHandle(_hPlayer);
-                                    int nfalg = XPlaySDK.XPLAY_CatchPicture(_xPlayer, strFile);
+                                    int nFlag = XPlaySDK.XPLAY_CatchPicture(_xPlayer, strFile);
 
                                     string language = MultiLanguage.GetDefaultLanguage();
-                                    if (nfalg >= 0)
+                                    if (nFlag >= 0)
                                     {
                                         if (language == "Chinese")
                                         {
