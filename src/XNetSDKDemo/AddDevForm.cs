@@ -81,13 +81,10 @@ namespace XNetSDKDemo
                 // child of any stored "ip" element. A match logs the new login out and returns before
                 // anything is written or added to the tree.
                 XmlNodeList nodes = root.GetElementsByTagName("ip");
-                foreach (XmlNode n in nodes)
+                foreach (XmlElement element in nodes)
                 {
-                    XmlElement element = (XmlElement)n;
                     XmlNodeList datanode = element.GetElementsByTagName("ip2");
-                    DeviceInfo dev = new DeviceInfo();
-                    dev.szIPAddress = datanode[0].InnerText;
-                    if (newNode.Text == dev.szIPAddress)
+                    if (newNode.Text == datanode[0].InnerText)
                     {
                         if (sLan == "Chinese")
                         {
@@ -142,11 +139,9 @@ namespace XNetSDKDemo
                     newNode.Nodes.Add(sonNode);
 
                 }
-                XNetSDKDemo m_pMainDemo = XNetSDKDemo.Instance;
-
                 // The device node goes into the tree only after its channel children and channel
                 // count are set.
-                m_pMainDemo.devForm.DevTree.Nodes.Add(newNode);
+                XNetSDKDemo.Instance.devForm.DevTree.Nodes.Add(newNode);
                 Close();
             }
             else

@@ -159,8 +159,7 @@ namespace XNetSDKDemo
             {
                 TreeNode pDeviceNode = e.Node;
                 DeviceInfo deviceInfo = (DeviceInfo)(pDeviceNode.Tag);
-                SXSDKLoginParam LoginParam;
-                LoginParam = new SXSDKLoginParam();
+                SXSDKLoginParam LoginParam = new SXSDKLoginParam();
 
                 LoginParam.sDevId = deviceInfo.szIPAddress;
                 LoginParam.sUserName = deviceInfo.szUserName;
@@ -173,8 +172,7 @@ namespace XNetSDKDemo
                 if (deviceInfo.hLoginID > 0)
                 {
                     //save device.
-                    TreeNode deviceNode = pDeviceNode;
-                    deviceNode.Tag = deviceInfo;
+                    pDeviceNode.Tag = deviceInfo;
                     //Get SystemInfo
                     IntPtr pOutBuffer = System.Runtime.InteropServices.Marshal.AllocHGlobal(10 * 4096);
                     int pOutLen = 10 * 4096;
@@ -191,7 +189,7 @@ namespace XNetSDKDemo
                             Father p = (Father)ser.ReadObject(mstream);
                             _nChannel = p.SystemInfo._DigChannel + p.SystemInfo._VideoInChannel;
                             deviceInfo.nChannelNum = _nChannel;
-                            deviceNode.Tag = deviceInfo;
+                            pDeviceNode.Tag = deviceInfo;
 
                         }
                     }
@@ -199,8 +197,7 @@ namespace XNetSDKDemo
                     {
                         TreeNode chnNode = new TreeNode(string.Format("CAM{0}",iChnIndex));
                         chnNode.Name = "Channel";
-                        CHANNEL_INFO pChnInfo;
-                        pChnInfo = new CHANNEL_INFO();
+                        CHANNEL_INFO pChnInfo = new CHANNEL_INFO();
                         pChnInfo.nChannelNo = iChnIndex;
                         pChnInfo.nWndIndex = -1;
                         chnNode.Tag = pChnInfo;
@@ -231,9 +228,8 @@ namespace XNetSDKDemo
                 long hPlayID = ((XNetSDKDemo)(this.Parent))._videoForm[((XNetSDKDemo)(this.Parent))._nCurIndex].ConnectRealPlay(deviceInfo.hLoginID, chnInfo.nChannelNo, deviceInfo.bSn);
                 if (hPlayID > 0)
                 {
-                    CHANNEL_INFO chnInfoTemp = (CHANNEL_INFO)(e.Node.Tag);
-                    chnInfoTemp.nWndIndex = ((XNetSDKDemo)(this.Parent))._nCurIndex;
-                    e.Node.Tag = chnInfoTemp;
+                    chnInfo.nWndIndex = ((XNetSDKDemo)(this.Parent))._nCurIndex;
+                    e.Node.Tag = chnInfo;
                 }
 
             }
@@ -259,14 +255,13 @@ namespace XNetSDKDemo
             XmlElement root = xmlDoc.DocumentElement;
             XmlNodeList list = root.GetElementsByTagName("ip");
 
-            foreach (XmlNode node in list)
+            foreach (XmlElement node in list)
             {
-                DeviceInfo pDevice;
-                pDevice = new DeviceInfo();
-                pDevice.szIPAddress = ((XmlElement)node).GetElementsByTagName("ip2")[0].InnerText;
-                pDevice.szUserName = ((XmlElement)node).GetElementsByTagName("username")[0].InnerText;
-                pDevice.szPassword = ((XmlElement)node).GetElementsByTagName("password")[0].InnerText;
-                pDevice.nDevicePort = Int32.Parse(((XmlElement)node).GetElementsByTagName("port")[0].InnerText);
+                DeviceInfo pDevice = new DeviceInfo();
+                pDevice.szIPAddress = node.GetElementsByTagName("ip2")[0].InnerText;
+                pDevice.szUserName = node.GetElementsByTagName("username")[0].InnerText;
+                pDevice.szPassword = node.GetElementsByTagName("password")[0].InnerText;
+                pDevice.nDevicePort = Int32.Parse(node.GetElementsByTagName("port")[0].InnerText);
                 pDevice.hLoginID = 0;
                 TreeNode treeNode = new TreeNode();
                 treeNode.Text = pDevice.szIPAddress.Trim();

@@ -95,8 +95,7 @@ namespace XNetSDKDemo
             radioButton_ByName.Select();                              //查找方式
             radioButton_Video.Select();                               //文件格式
             comboBox_DeviceList.Items.Clear();
-            XNetSDKDemo xNetSDKDemo = XNetSDKDemo.Instance;
-            foreach (TreeNode node in xNetSDKDemo.devForm.DevTree.Nodes)
+            foreach (TreeNode node in XNetSDKDemo.Instance.devForm.DevTree.Nodes)
             {
                 var nodeTag = (DeviceInfo)node.Tag;
                 // Only devices that hold a login handle are listed.
@@ -374,8 +373,7 @@ namespace XNetSDKDemo
             strEndTime = dateTimePicker_EndTime.Value.ToLongTimeString();//结束搜索时间
             if (radioButton_ByName.Checked)
             {
-                SXSDKQueryRecordReq QueryCondition;//录像文件搜索条件
-                QueryCondition = new SXSDKQueryRecordReq();
+                SXSDKQueryRecordReq QueryCondition = new SXSDKQueryRecordReq();//录像文件搜索条件
                 QueryCondition.sBeginTime = strBeginDate + " " + strBeginTime;
                 QueryCondition.sEndTime = strEndDate + " " + strEndTime;
                 QueryCondition.sFileType = strSelectFileType;
@@ -416,8 +414,7 @@ namespace XNetSDKDemo
             }
             else if (radioButton_ByTime.Checked)
             {
-                SXSDKSearchByTimeReq QueryCondition;//录像文件搜索条件
-                QueryCondition = new SXSDKSearchByTimeReq();
+                SXSDKSearchByTimeReq QueryCondition = new SXSDKSearchByTimeReq();//录像文件搜索条件
                 QueryCondition.sBeginTime = strBeginDate + " " + strBeginTime;
                 QueryCondition.sEndTime = strEndDate + " " + strEndTime;                
                 QueryCondition.sFileType = strSelectFileType;
@@ -483,8 +480,7 @@ namespace XNetSDKDemo
                 // year at 0, month at 5, day at 8, hour at 11, minute at 14 and second at 17. This
                 // keeps spaces and colons out of the file name.
                 strFilePath = strFilePath + resFile[nIndex].sBeginTime.Substring(0, 4) + "_" + resFile[nIndex].sBeginTime.Substring(5, 2) + "_" + resFile[nIndex].sBeginTime.Substring(8, 2) + "_" + resFile[nIndex].sBeginTime.Substring(11, 2) + "_" + resFile[nIndex].sBeginTime.Substring(14, 2) + "_" + resFile[nIndex].sBeginTime.Substring(17, 2) + strExtension;
-                SXMediaRecordReq PlayCondition;
-                PlayCondition = new SXMediaRecordReq();
+                SXMediaRecordReq PlayCondition = new SXMediaRecordReq();
                 PlayCondition.sBeginTime = resFile[nIndex].sBeginTime;//开始时间
                 PlayCondition.sEndTime = resFile[nIndex].sEndTime;//结束时间
                 PlayCondition.sFileName = resFile[nIndex].sFileName;//目录
@@ -498,8 +494,7 @@ namespace XNetSDKDemo
             {
                 strFilePath = strFilePath + dateTimePicker_BeginTime.Value.Hour + "_" + dateTimePicker_BeginTime.Value.Minute + "_" + dateTimePicker_BeginTime.Value.Second + "_"
                     + dateTimePicker_EndTime.Value.Hour + "_" + dateTimePicker_EndTime.Value.Minute + "_" + dateTimePicker_EndTime.Value.Second + strExtension;
-                SXMediaRecordReq PlayCondition;
-                PlayCondition = new SXMediaRecordReq();
+                SXMediaRecordReq PlayCondition = new SXMediaRecordReq();
                 PlayCondition.sBeginTime = strBeginDate + " " + strBeginTime;
                 PlayCondition.sEndTime = strEndDate + " " + strEndTime;
                 PlayCondition.nStreamType = 0;
@@ -565,8 +560,7 @@ namespace XNetSDKDemo
             int nIndex = listView1.FocusedItem.ImageIndex;
             if (radioButton_ByName.Checked)
             {
-                SXMediaRecordReq PlayCondition;
-                PlayCondition = new SXMediaRecordReq();
+                SXMediaRecordReq PlayCondition = new SXMediaRecordReq();
                 PlayCondition.sBeginTime = resFile[nIndex].sBeginTime;
                 PlayCondition.sEndTime = resFile[nIndex].sEndTime;
                 PlayCondition.sFileName = resFile[nIndex].sFileName;
@@ -580,8 +574,7 @@ namespace XNetSDKDemo
             }
             else if (radioButton_ByTime.Checked)
             {
-                SXMediaRecordReq PlayCondition;
-                PlayCondition = new SXMediaRecordReq();
+                SXMediaRecordReq PlayCondition = new SXMediaRecordReq();
                 PlayCondition.sBeginTime = strBeginDate + " " + strBeginTime;
                 PlayCondition.sEndTime = strEndDate + " " + strEndTime;
                 PlayCondition.nStreamType = 0;
@@ -768,8 +761,7 @@ namespace XNetSDKDemo
             }
             if (radioButton_ByName.Checked)
             {
-                int Len;
-                Len = Len = resFile[nIndex].nFileLength;
+                int Len = resFile[nIndex].nFileLength;
                 progressBar1.Maximum = Len;
                 // Step is in KB to match nFileLength. Integer division means a chunk under 1024
                 // bytes adds nothing, and an 8192-byte chunk adds 8.

@@ -157,7 +157,6 @@ namespace XNetSDKDemo
             {
                 if (_tPlayer > 0)
                 {
-                    string strData = Marshal.PtrToStringAnsi(pData, nDataLen);
                     byte[] cTalk = new byte[nDataLen];
                     Marshal.Copy(pData, cTalk, 0, nDataLen);
                     XNetSDK.XSDK_SendTalkData(_tPlayer, cTalk, nDataLen);
@@ -209,7 +208,7 @@ namespace XNetSDKDemo
                 // window if it does not exist yet.
                 reqInfo.hShowWindows = this.Handle;
                 reqInfo.nDecodeType = (int)EM_DECODE_FMT_TYPE.FORMAT_VIDEO;
-                if (bSn == true)
+                if (bSn)
                 {
                     // When bSn is true, stream type 1 is requested instead of the main stream.
                     reqInfo.nStreamType = 1;
@@ -254,10 +253,9 @@ namespace XNetSDKDemo
         {
             InitializeComponent();
             disconnect = closeToolStripMenuItem_Click;
-            GC.KeepAlive(disconnect);
             // The close-menu handler runs when the timer fires, with the timer as sender.
             timerDisconnect.SynchronizingObject = this;
-            timerDisconnect.Elapsed += new ElapsedEventHandler(disconnect.Invoke);
+            timerDisconnect.Elapsed += disconnect;
         }
 
         //SingleClick

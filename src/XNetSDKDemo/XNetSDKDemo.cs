@@ -69,7 +69,7 @@ namespace XNetSDKDemo
       InitializeComponent();
       this.Controls.Add(devForm);
       devForm.Location = new System.Drawing.Point(860, 10);
-      this.devForm.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+      this.devForm.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
             comboBox_WndNum.SelectedIndex = 1;
       InitSDK();
       ArrayWindow( 4 , -1 );
@@ -105,8 +105,7 @@ namespace XNetSDKDemo
         /// </summary>
     public void InitSDK()
     {
-            SXSDKInitParam param;
-            param = new SXSDKInitParam();
+            SXSDKInitParam param = new SXSDKInitParam();
             param.szPlatUUID = GetValue("Account", "Uuid");
             param.szPlatAppKey = GetValue("Account", "AppKey");
             param.szPlatAppSecret = GetValue("Account", "AppSecret");
@@ -259,8 +258,7 @@ namespace XNetSDKDemo
         /// <returns></returns>
         public int LoginDevice(ref SXSDKLoginParam pDevice)
         {
-            int nLoginID = 0;
-            nLoginID = XNetSDK.XSDK_DevLoginSyn(ref pDevice, 5000);
+            int nLoginID = XNetSDK.XSDK_DevLoginSyn(ref pDevice, 5000);
             if (nLoginID <= 0)
             {
                 String showLoginError = null;
