@@ -590,7 +590,7 @@ namespace XNetSDKDemo
             if (nRecordPlay > 0)
             {
                 // The player is marked playing only when a handle was returned.
-                nPlayerStatus = 0;
+                nPlayerStatus = (int)PLAYSTATUS.STATUS_PLAY;
             }
         }
 
@@ -606,7 +606,7 @@ namespace XNetSDKDemo
             if (nRecordPlay > 0)
             {
                 XNetSDK.XSDK_MediaStop(nRecordPlay);
-                nPlayerStatus = 1;
+                nPlayerStatus = (int)PLAYSTATUS.STATUS_STOP;
                 nRecordPlay = 0;
                 nPlaySpeed = 0;
                 this.button_fast.Text = text_fast;
@@ -624,7 +624,7 @@ namespace XNetSDKDemo
             {
                 return;
             }
-            if (nPlayerStatus == 0)//播放
+            if (nPlayerStatus == (int)PLAYSTATUS.STATUS_PLAY)//播放
             {
                 // Speed is reset to normal before pausing, so Continue always resumes at normal
                 // speed and both speed labels are cleared.
@@ -634,14 +634,14 @@ namespace XNetSDKDemo
                 this.button_pause.Text = text_continue;
                 XNetSDK.XSDK_MediaSetSpeed(nRecordPlay, nPlaySpeed);
                 XNetSDK.XSDK_MediaPause(nRecordPlay, true);
-                nPlayerStatus = 2;
+                nPlayerStatus = (int)PLAYSTATUS.STATUS_PAUSE;
                
             }
-            else if (nPlayerStatus == 2) //暂停
+            else if (nPlayerStatus == (int)PLAYSTATUS.STATUS_PAUSE) //暂停
             {
                 this.button_pause.Text = text_pause;
                 XNetSDK.XSDK_MediaPause(nRecordPlay, false);
-                nPlayerStatus = 0;
+                nPlayerStatus = (int)PLAYSTATUS.STATUS_PLAY;
             }
         }
 
@@ -653,7 +653,7 @@ namespace XNetSDKDemo
                 return;
             }
             // Speed changes apply only while playing. A paused or stopped player ignores Fast.
-            if (nPlayerStatus == 0)//放像播放
+            if (nPlayerStatus == (int)PLAYSTATUS.STATUS_PLAY)//放像播放
             {
                 // Speed ranges from -4 to 4 with 0 as normal. Pressing Fast at 4 re-sends 4, and
                 // from -1 it returns to 0 and clears both labels.
@@ -694,7 +694,7 @@ namespace XNetSDKDemo
             {
                 return;
             }
-            if (nPlayerStatus == 0)
+            if (nPlayerStatus == (int)PLAYSTATUS.STATUS_PLAY)
             {
                 // This mirrors Fast. From 0 the speed becomes -1, and the label reads the slow
                 // text followed by "-1".
